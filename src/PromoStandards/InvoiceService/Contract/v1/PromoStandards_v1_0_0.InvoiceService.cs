@@ -13,6 +13,20 @@ namespace PromoStandards.InvoiceService.Contract.v1
 		string password { get; set; }
 	}
 
+	/// <summary>
+	/// A request that is answered with a TResponse.
+	/// </summary>
+	public interface IRequest<TResponse>
+	{
+	}
+
+	/// <summary>
+	/// Marks the response types.
+	/// </summary>
+	public interface IResponse
+	{
+	}
+
 	[SerializableAttribute()]
 	[XmlTypeAttribute(AnonymousType=true, Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
 	public enum lineItemTaxType
@@ -45,6 +59,13 @@ namespace PromoStandards.InvoiceService.Contract.v1
 		INVOICE,
 		[XmlEnumAttribute("CREDIT MEMO")]
 		CREDITMEMO,
+	}
+
+	[SerializableAttribute()]
+	[XmlTypeAttribute(AnonymousType=true, Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
+	public enum CurrencyCodeType
+	{
+		USD,
 	}
 
 	/// <summary>
