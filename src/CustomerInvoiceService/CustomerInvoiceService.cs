@@ -356,6 +356,7 @@ namespace CustomerInvoiceService
 
                     string lineItemNumber = invDetail["lineItemNumber"].InnerText;
                     invLineItem.invoiceLineItemNumber = Decimal.Parse(lineItemNumber);
+                    invLineItem.invoiceLineItemNumberSpecified = true;
 
                     string lineType = invDetail["lineItemType"].InnerText;
                     // Every line is reported as LINEITEM and never as TAX; lineItemTax below is
@@ -364,12 +365,14 @@ namespace CustomerInvoiceService
 
                     string oQty = invDetail["orderQty"].InnerText;
                     invLineItem.orderedQuantity = Int32.Parse(oQty);
+                    invLineItem.orderedQuantitySpecified = true;
 
                     string invQty = invDetail["invoiceQty"].InnerText;
                     invLineItem.invoiceQuantity = Int32.Parse(invQty);
 
                     string bkQty = invDetail["backorderedQty"].InnerText;
                     invLineItem.backOrderedQuantity = Int32.Parse(bkQty);
+                    invLineItem.backOrderedQuantitySpecified = true;
 
                     invLineItem.quantityUOM = invDetail["UOM"].InnerText;
 

@@ -124,7 +124,8 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
     /// <summary>
     /// IsWrapped=true puts the body members inside one element named after the request, and
     /// MessageBodyMember Order fixes their sequence within it; the members sit in the SharedObjects
-    /// namespace, not the service namespace.
+    /// namespace, not the service namespace. XmlElement repeats that namespace on each member, as
+    /// Mono's WCF applies XmlElement's and ignores MessageBodyMember's.
     /// </summary>
     [System.ServiceModel.MessageContractAttribute(IsWrapped=true)]
     public class GetInvoicesRequest : PromoStandards.InvoiceService.Contract.v1.IRequest<PromoStandards.InvoiceService.Contract.v1.GetInvoicesResponse>,
@@ -146,6 +147,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
         
         private System.DateTime invoiceRequestedDateField;
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=0)]
         public string wsVersion {
             get {
@@ -156,6 +158,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=1)]
         public string id {
             get {
@@ -166,6 +169,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=2)]
         public string password {
             get {
@@ -176,6 +180,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=3)]
         public int queryType {
             get {
@@ -186,6 +191,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
             }
         }
         
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=4)]
         public string referenceNumber {
             get {
@@ -200,6 +206,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
         /// DateTime cannot be null, so a request without this element leaves it at
         /// DateTime.MinValue; callers have to treat that value as "not supplied".
         /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=5)]
         public System.DateTime invoiceRequestedDate {
             get {
@@ -242,6 +249,7 @@ namespace PromoStandards.InvoiceService.Contract.v1 {
         /// Invoice namespace, so moving either one changes the qualified name that clients look
         /// for.
         /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/")]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.promostandards.org/WSDL/Invoice/1.0.0/SharedObjects/", Order=1)]
         public PromoStandards.InvoiceService.Contract.v1.ErrorMessage ErrorMessage {
             get {
