@@ -50,6 +50,10 @@ namespace CustomerInvoiceService
         errInvalidQueryType.code = 125;
         errInvalidQueryType.description = "Only Query Type 1 and 2 allowed";
 
+        ErrorMessage errGeneral = new ErrorMessage();
+        errGeneral.code = 999;
+        errGeneral.description = "General Error - Contact the System Service Provider";
+
         //GetInvoice
 
         string custStatus = null;
@@ -156,8 +160,8 @@ namespace CustomerInvoiceService
                  
             pmCmd.ExecuteNonQuery();                             
                 
-            // If an iDB2Exception occurs, custStatus and data keep their null values and execution
-            // continues to the checks below.
+            // If an iDB2Exception occurs, custStatus and data keep their null values, the checks
+            // below still run, and a request that passes them gets error 999.
             custStatus = pmCmd.Parameters["@STATUS"].Value.ToString();
             data = pmCmd.Parameters["@RTNDATA1"].Value.ToString();               
                 
@@ -171,8 +175,8 @@ namespace CustomerInvoiceService
         }
 
         // The order sets which error wins: missing credentials, missing password, unknown
-        // customer, wsVersion, query type, not invoiced. A request with a null id and a non-null
-        // password skips both credential checks.
+        // customer, wsVersion, query type, not invoiced, failed database call. A request with a
+        // null id and a non-null password skips both credential checks.
         if (request.id == null && request.password == null)
         {
             invoicesResponse.ErrorMessage = errAuthRequired;            
@@ -201,6 +205,11 @@ namespace CustomerInvoiceService
             invoicesResponse.ErrorMessage = errOrderNotInvoiced;            
         }
 
+        else if (data == null)
+        {
+            invoicesResponse.ErrorMessage = errGeneral;
+        }
+
         else
 	    {
 
@@ -221,10 +230,9 @@ namespace CustomerInvoiceService
                 invInvDate = invoiceDateList[0].InnerText;
                 // Expects exactly six digits: month, day, two-digit year. The invariant calendar's
                 // two-digit-year cutoff decides the century.
-                invInvoiceDate = DateTime.ParseExact(invInvDate, "MMddyy", CultureInfo.InvariantCulture);
-                // ParseExact returns an Unspecified kind, so ToUniversalTime treats the value as
-                // server-local time. On a UTC-5 server, local midnight becomes 05:00 UTC on the
-                // same day.
+                invInvoiceDate = DateTime.ParseExact(invInvDate, "MMddyy", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
+                // The date is taken as midnight UTC, so ToUniversalTime keeps the same day on a
+                // server in any time zone.
                 invutcInvoiceDate = Convert.ToDateTime(invInvoiceDate).ToUniversalTime();                        
 
                 XmlNodeList invoiceTermsList = xmlDoc.GetElementsByTagName("terms");

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using PromoStandards.InvoiceService.Contract.v1;
 using Xunit;
@@ -9,6 +10,7 @@ namespace CustomerInvoiceService.Tests
     /// PLAN.md's jobs 1-5 through getInvoices, with the service's Web.config and the IBM i
     /// stand-in's data (stubs/IBM.Data.DB2.iSeries/PROMOINV.xml).
     /// </summary>
+    [Collection("PROMOINV.xml")]
     public class GetInvoicesTests
     {
         private static GetInvoicesResponse Call(string id, string password, int queryType, string reference, string wsVersion = "1.0.0")
@@ -26,7 +28,7 @@ namespace CustomerInvoiceService.Tests
             Invoice invoice = Assert.Single(response.InvoiceArray);
             Assert.Equal("INV-500117", invoice.invoiceNumber);
             Assert.Equal(invoiceType.INVOICE, invoice.invoiceType);
-            Assert.Equal(new DateTime(2026, 3, 15, 0, 0, 0, DateTimeKind.Local).ToUniversalTime(), invoice.invoiceDate);
+            Assert.Equal(new DateTime(2026, 3, 15, 0, 0, 0, DateTimeKind.Utc), invoice.invoiceDate);
             Assert.Equal("NET 30", invoice.terms);
             Assert.Equal(CurrencyCodeType.USD, invoice.currency);
             Assert.Equal(new[] { 625.00m, 18.50m, 643.50m, 0m, 625.00m },
@@ -92,6 +94,23 @@ namespace CustomerInvoiceService.Tests
         public void ReportsWhatTheDatabaseSays(string id, string password, string reference, int code, string description)
         {
             AssertError(Call(id, password, 1, reference), code, description);
+        }
+
+        [Fact]
+        public void ReportsAFailedDatabaseCall()
+        {
+            // The stand-in's server can't be reached while its data file is away.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PROMOINV.xml");
+            File.Move(data, data + ".away");
+            try
+            {
+                AssertError(Call("10045", "harbor7", 1, "PO-88213"), 999, "General Error - Contact the System Service Provider");
+                AssertError(Call(null, null, 1, "PO-88213"), 110, "Authentication Credentials required");
+            }
+            finally
+            {
+                File.Move(data + ".away", data);
+            }
         }
 
         private static void AssertError(GetInvoicesResponse response, int code, string description)

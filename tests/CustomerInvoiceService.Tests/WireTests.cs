@@ -12,6 +12,7 @@ namespace CustomerInvoiceService.Tests
     /// The README's standard request envelope through WCF's message handling, read and written as
     /// the dispatcher does for the contract's XmlSerializerFormat operation.
     /// </summary>
+    [Collection("PROMOINV.xml")]
     public class WireTests
     {
         private const string InvoiceNamespace = "http://www.promostandards.org/WSDL/Invoice/1.0.0/";
