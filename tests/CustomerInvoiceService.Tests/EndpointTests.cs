@@ -9,8 +9,8 @@ using Xunit;
 namespace CustomerInvoiceService.Tests
 {
     /// <summary>
-    /// PLAN.md's job 6: the README's start command (host/start) serves the .svc behind nginx on
-    /// loopback, and the README's example call answers with an invoice.
+    /// The README's start command (host/start) serves the .svc behind nginx on loopback, and the
+    /// README's example call answers with an invoice.
     /// </summary>
     public class EndpointTests
     {

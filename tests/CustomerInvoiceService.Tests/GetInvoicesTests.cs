@@ -7,8 +7,8 @@ using Xunit;
 namespace CustomerInvoiceService.Tests
 {
     /// <summary>
-    /// PLAN.md's jobs 1-5 through getInvoices, with the service's Web.config and the IBM i
-    /// stand-in's data (stubs/IBM.Data.DB2.iSeries/PROMOINV.xml).
+    /// Lookups, refusals and database answers through getInvoices, with the service's Web.config
+    /// and the IBM i stand-in's data (stubs/IBM.Data.DB2.iSeries/PROMOINV.xml).
     /// </summary>
     [Collection("PROMOINV.xml")]
     public class GetInvoicesTests
