@@ -216,9 +216,8 @@ namespace CustomerInvoiceService
                 // Each header value comes from the first element with that name anywhere in the
                 // document. If a tag is missing, indexing returns null and reading InnerText
                 // throws.
-                string xmlString = data;
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.LoadXml(xmlString);
+                xmlDoc.LoadXml(data);
 
                 XmlNodeList invoiceNumberList = xmlDoc.GetElementsByTagName("invoiceNumber");
                 invInvoice = invoiceNumberList[0].InnerText;
@@ -233,7 +232,7 @@ namespace CustomerInvoiceService
                 invInvoiceDate = DateTime.ParseExact(invInvDate, "MMddyy", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal);
                 // The date is taken as midnight UTC, so ToUniversalTime keeps the same day on a
                 // server in any time zone.
-                invutcInvoiceDate = Convert.ToDateTime(invInvoiceDate).ToUniversalTime();                        
+                invutcInvoiceDate = invInvoiceDate.ToUniversalTime();
 
                 XmlNodeList invoiceTermsList = xmlDoc.GetElementsByTagName("terms");
                 invTerms = invoiceTermsList[0].InnerText;
@@ -437,9 +436,8 @@ namespace CustomerInvoiceService
                 // advance payment is fixed at 0.00.
                 invoice.salesAmount = Decimal.Parse(invInvAmt);
                 invoice.shippingAndHandlingAmount = Decimal.Parse(invShipHandling);
-                string advAmt = "0.00";   
                 invoice.totalAmount = Decimal.Parse(invTotAmt);
-                invoice.advancePaymentAmount = Decimal.Parse(advAmt);
+                invoice.advancePaymentAmount = Decimal.Parse("0.00");
                 invoice.invoiceAmount = Decimal.Parse(invInvAmt);
                 invoice.InvoiceLineItemsArray = invLineItemsArray;
 
