@@ -70,12 +70,12 @@ namespace CustomerInvoiceService
         string invSalesOrder = null;
         string invBTActName = null;
         string invBTActNum = null;
-        string invAdd1 = null;
-        string invAdd2 = null;
-        string invAdd3 = null;
-        string invAdd4 = null;
-        string invCity = null;
-        string invState = null;
+        string invBTAdd1 = null;
+        string invBTAdd2 = null;
+        string invBTAdd3 = null;
+        string invBTAdd4 = null;
+        string invBTCity = null;
+        string invBTState = null;
         string invBTPostal = null;
         string invBTLine2 = null;
         string invBTLine3 = null;
@@ -257,40 +257,40 @@ namespace CustomerInvoiceService
                 invBTActNum = invoiceBTActNumList[0].InnerText;
 
                 XmlNodeList invoiceBTAdd1List = xmlDoc.GetElementsByTagName("btaddress1");
-                invAdd1 = invoiceBTAdd1List[0].InnerText;
+                invBTAdd1 = invoiceBTAdd1List[0].InnerText;
 
                 XmlNodeList invoiceBTAdd2List = xmlDoc.GetElementsByTagName("btaddress2");
-                invAdd2 = invoiceBTAdd2List[0].InnerText;
+                invBTAdd2 = invoiceBTAdd2List[0].InnerText;
                 // Empty lines 2–4 stay null in the address array; line 1 is always passed through,
                 // even when empty.
-                if (invAdd2 != "")
+                if (invBTAdd2 != "")
                 {
-                    invBTLine2 = invAdd2;
+                    invBTLine2 = invBTAdd2;
                 }
 
 
                 XmlNodeList invoiceBTAdd3List = xmlDoc.GetElementsByTagName("btaddress3");
-                invAdd3 = invoiceBTAdd3List[0].InnerText;
-                if (invAdd3 != "")
+                invBTAdd3 = invoiceBTAdd3List[0].InnerText;
+                if (invBTAdd3 != "")
                 {
-                    invBTLine3 = invAdd3;
+                    invBTLine3 = invBTAdd3;
                 }
 
 
                 XmlNodeList invoiceBTAdd4List = xmlDoc.GetElementsByTagName("btaddress4");
-                invAdd4 = invoiceBTAdd4List[0].InnerText;
-                if (invAdd4 != "")
+                invBTAdd4 = invoiceBTAdd4List[0].InnerText;
+                if (invBTAdd4 != "")
                 {
-                    invBTLine4 = invAdd4;
+                    invBTLine4 = invBTAdd4;
                 }
 
 
                 XmlNodeList invoiceBTCityList = xmlDoc.GetElementsByTagName("btcity");
-                invCity = invoiceBTCityList[0].InnerText;
+                invBTCity = invoiceBTCityList[0].InnerText;
 
 
                 XmlNodeList invoiceBTStateList = xmlDoc.GetElementsByTagName("btstate");
-                invState = invoiceBTStateList[0].InnerText;
+                invBTState = invoiceBTStateList[0].InnerText;
 
 
                 XmlNodeList invoiceBTPostalCodeList = xmlDoc.GetElementsByTagName("btpostalcode");
@@ -400,10 +400,10 @@ namespace CustomerInvoiceService
                 AccountInfo billTo = new AccountInfo();
                 billTo.accountName = invBTActName;
                 billTo.accountNumber = invBTActNum;
-                string[] bt1 = { invAdd1, invBTLine2, invBTLine3, invBTLine4 };
-                billTo.AddressLinesArray = bt1;
-                billTo.city = invCity;
-                billTo.state = invState;
+                string[] billToAddressLines = { invBTAdd1, invBTLine2, invBTLine3, invBTLine4 };
+                billTo.AddressLinesArray = billToAddressLines;
+                billTo.city = invBTCity;
+                billTo.state = invBTState;
                 billTo.postalCode = invBTPostal;
                 
                 InvoiceBillTo invBillTo = new InvoiceBillTo();
@@ -413,8 +413,8 @@ namespace CustomerInvoiceService
                 AccountInfo soldTo = new AccountInfo();
                 soldTo.accountName = invSTActName;
                 soldTo.accountNumber = invSTActNum;
-                string[] bt2 = { invSTAdd1, invSTLine2, invSTLine3, invSTLine4 };
-                soldTo.AddressLinesArray = bt2;
+                string[] soldToAddressLines = { invSTAdd1, invSTLine2, invSTLine3, invSTLine4 };
+                soldTo.AddressLinesArray = soldToAddressLines;
                 soldTo.city = invSTCity;
                 soldTo.state = invSTState;
                 soldTo.postalCode = invSTPostal;
